@@ -1,6 +1,5 @@
-// Stand-in for the Unity engine, which is not rebuilt here: only the members ResourceLoader calls.
-// Resources reads assets from the folder Resources under the working directory, as Unity reads
-// Assets/Resources, taking an asset's type from its file's extension.
+// Stand-in for the Unity engine, not rebuilt here: only the members ResourceLoader calls. Resources
+// reads assets from ./Resources as Unity reads Assets/Resources; a file's extension gives its type.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -19,7 +18,6 @@ namespace UnityEngine {
 	}
 
 	public static class Resources {
-		// Resources/<path>.<extension>, or null where there is none.
 		public static Object Load(string path, Type type) {
 			string file = Path.Combine("Resources", path);
 			List<Object> found = find(Path.GetDirectoryName(file), Path.GetFileName(file) + ".*", type);
@@ -34,9 +32,7 @@ namespace UnityEngine {
 			List<Object> assets = new List<Object>();
 			if(!Directory.Exists(folder))
 				return assets;
-			string[] files = Directory.GetFiles(folder, pattern);
-			Array.Sort(files, StringComparer.Ordinal);
-			foreach(string file in files) {
+			foreach(string file in Directory.GetFiles(folder, pattern)) {
 				Object asset = fromFile(file);
 				if(type.IsInstanceOfType(asset))
 					assets.Add(asset);
@@ -45,7 +41,7 @@ namespace UnityEngine {
 		}
 
 		static Object fromFile(string file) {
-			switch(Path.GetExtension(file).ToLowerInvariant()) {
+			switch(Path.GetExtension(file)) {
 				case ".wav": case ".ogg": return new AudioClip();
 				case ".png": case ".jpg": return new Sprite();
 				case ".json": case ".txt": return new TextAsset { text = File.ReadAllText(file) };
